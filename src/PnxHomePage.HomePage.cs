@@ -2,7 +2,6 @@ using System;
 using System.Html;
 using System.Runtime.CompilerServices;
 using jQueryApi;
-using jQueryApi.UI.Widgets;
 using Nsb;
 using Nsb.Classes;
 using PnxDollops;
@@ -165,7 +164,7 @@ p.YesPlayNowItem a:hover {
                 var x = new Date(now.GetFullYear(), now.GetMonth() + 1, 0).GetDate();
                 // Spreads the days of the month over the items, e.g. the 21st of a 30-day month
                 // with 5 items gives 20/30*5, truncated to 3.
-                return Number.ParseInt(i / x * nItems);
+                return Number.ParseInt((double)i / x * nItems);
             }
         }
 
