@@ -110,8 +110,7 @@ p.YesPlayNowItem a:hover {
             switch (opts.type.ToLowerCase())
             {
                 case "randomslide":
-                    var rs = new RandomSlide();
-                    rs.Init(Wp.PageElement(opts).AddClass("FunPlayLoveSlide").Empty().Show(), rs2 => {
+                    new RandomSlide().Init(Wp.PageElement(opts).AddClass("FunPlayLoveSlide").Empty().Show(), rs2 => {
                         rs2.Width = (opts.width > 0 ? opts.width : 325);
                         rs2.Style = opts.style;
                         rs2.Items = PnxSlides.GetSlidesFromContent(opts);
@@ -120,8 +119,7 @@ p.YesPlayNowItem a:hover {
                     break;
 
                 case "slidebar":
-                    var sb = new SlideWindow();
-                    sb.Init(Wp.PageElement(opts).AddClass("HomeSlider").Empty().FadeIn(), v => {
+                    new SlideWindow().Init(Wp.PageElement(opts).AddClass("HomeSlider").Empty().FadeIn(), v => {
                         v.Width = (opts.width > 0 ? opts.width : 645);
                         v.Style = opts.style;
                         // A zero or negative time falls back to 7000.
