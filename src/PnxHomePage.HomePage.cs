@@ -110,21 +110,21 @@ p.YesPlayNowItem a:hover {
             switch (opts.type.ToLowerCase())
             {
                 case "randomslide":
-                    new RandomSlide().Init(Wp.PageElement(opts).AddClass("FunPlayLoveSlide").Empty().Show(), rs2 => {
-                        rs2.Width = (opts.width > 0 ? opts.width : 325);
-                        rs2.Style = opts.style;
-                        rs2.Items = PnxSlides.GetSlidesFromContent(opts);
+                    new RandomSlide().Init(Wp.PageElement(opts).AddClass("FunPlayLoveSlide").Empty().Show(), slider => {
+                        slider.Width = (opts.width > 0 ? opts.width : 325);
+                        slider.Style = opts.style;
+                        slider.Items = PnxSlides.GetSlidesFromContent(opts);
 
                     }).Show();
                     break;
 
                 case "slidebar":
-                    new SlideWindow().Init(Wp.PageElement(opts).AddClass("HomeSlider").Empty().FadeIn(), v => {
-                        v.Width = (opts.width > 0 ? opts.width : 645);
-                        v.Style = opts.style;
+                    new SlideWindow().Init(Wp.PageElement(opts).AddClass("HomeSlider").Empty().FadeIn(), slider => {
+                        slider.Width = (opts.width > 0 ? opts.width : 645);
+                        slider.Style = opts.style;
                         // A zero or negative time falls back to 7000.
-                        v.AutomateTime = (opts.time > 0 ? opts.time : 7000);
-                        v.Items = PnxSlides.GetSlidesFromContent(opts);
+                        slider.AutomateTime = (opts.time > 0 ? opts.time : 7000);
+                        slider.Items = PnxSlides.GetSlidesFromContent(opts);
                     }).Show();
                     break;
             }
