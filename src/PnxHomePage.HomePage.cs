@@ -157,12 +157,11 @@ p.YesPlayNowItem a:hover {
                 else if (nItems > i)
                     return i;
 
-                // Day 0 of the next month is the last day of this month, so x is the month's
-                // length, e.g. 30 in April.
-                var x = new Date(now.GetFullYear(), now.GetMonth() + 1, 0).GetDate();
+                // Day 0 of the next month is the last day of this month, e.g. the 30th in April.
+                var daysInMonth = new Date(now.GetFullYear(), now.GetMonth() + 1, 0).GetDate();
                 // Spreads the days of the month over the items, e.g. the 21st of a 30-day month
                 // with 5 items gives 20/30*5, truncated to 3.
-                return Number.ParseInt((double)i / x * nItems);
+                return Number.ParseInt((double)i / daysInMonth * nItems);
             }
         }
 
